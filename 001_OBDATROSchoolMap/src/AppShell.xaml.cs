@@ -12,7 +12,6 @@ using System.Windows.Input;
 
 namespace OBDATRO.SchoolMap
 {
-  [XamlFilePath("AppShell.xaml")]
   public partial class AppShell : Shell
   {
     public ICommand NavigateToCalendarCommand { get; set; }

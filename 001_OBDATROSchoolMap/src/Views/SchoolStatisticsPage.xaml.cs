@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using OBDATRO.SchoolMap.Models;
 
-using OBDATRO.SchoolMap.WPF;
 using OBDATRO.SchoolMap.ViewModels;
 
 namespace OBDATRO.SchoolMap.Views

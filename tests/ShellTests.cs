@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using OBDATRO.SchoolMap.Host;
+using OBDATRO.SchoolMap.ViewModels;
+using Xamarin.Forms;
+using Xunit;
+
+namespace OBDATRO.Tests
+{
+  public class ShellTests
+  {
+    [Fact]
+    public void StartsSignedOutOnAboutAndLandsOnSchoolMapAfterAdminLogin()
+    {
+      Environment.SetEnvironmentVariable("OBDATRO_DATA", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+      var app = Program.Start();
+      var shell = (Shell)app.MainPage;
+      var about = (AboutViewModel)StandInPlatform.CurrentPage(shell).BindingContext;
+      Assert.Equal("About", about.Title);
+
+      about.Email = "admin@obdatro.example";
+      about.Password = "wrong";
+      about.LoginCommand.Execute(null);
+      Assert.Contains("Error: Wrong e-mail or password.", StandInPlatform.Alerts);
+      Assert.Same(shell, app.MainPage);
+
+      about.Password = "Admin-2026";
+      about.LoginCommand.Execute(null);
+      Assert.IsType<SchoolMap.Views.SchoolMapPage>(StandInPlatform.CurrentPage((Shell)app.MainPage));
+    }
+  }
+}
