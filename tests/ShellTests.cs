@@ -26,7 +26,13 @@ namespace OBDATRO.Tests
 
       about.Password = "Admin-2026";
       about.LoginCommand.Execute(null);
-      Assert.IsType<SchoolMap.Views.SchoolMapPage>(StandInPlatform.CurrentPage((Shell)app.MainPage));
+      shell = (Shell)app.MainPage;
+      Assert.IsType<SchoolMap.Views.SchoolMapPage>(StandInPlatform.CurrentPage(shell));
+      Assert.True(Shell.GetFlyoutItemIsVisible(shell.Items[4]));
+
+      shell.SendBackButtonPressed();
+      Assert.Equal("Exit: Do you want to exit the App?", StandInPlatform.Alerts[^1]);
+      Assert.Same(shell, app.MainPage);
     }
   }
 }
