@@ -5,6 +5,8 @@ using OBDATRO.SchoolMap.ViewModels;
 using Xamarin.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OBDATRO.Tests
 {
   public class ShellTests
