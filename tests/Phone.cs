@@ -18,7 +18,7 @@ namespace OBDATRO.Tests
 
     public static Shell Shell(Application app) => (Shell)app.MainPage;
 
-    public static object Screen(Application app) => StandInPlatform.CurrentPage(Shell(app)).BindingContext;
+    public static object Screen(Application app) => Page(app).BindingContext;
 
     public static void Go(Application app, string route) => Shell(app).GoToAsync(route).Wait();
 
@@ -34,6 +34,12 @@ namespace OBDATRO.Tests
       about.Password = password;
       about.LoginCommand.Execute(null);
     }
+
+    public static Page Page(Application app) => StandInPlatform.CurrentPage(Shell(app));
+
+    /// <summary>The views of a type on a page, in the order the page lays them out.</summary>
+    public static System.Collections.Generic.IEnumerable<T> Find<T>(Element element) where T : Element =>
+      ((IElementController)element).LogicalChildren.SelectMany(child => (child is T found ? new[] { found } : new T[0]).Concat(Find<T>(child)));
 
     public static string[] Flyout(Application app) =>
       Shell(app).Items.Where(i => Xamarin.Forms.Shell.GetFlyoutItemIsVisible(i) && i.IsVisible).Select(i => i.Title).ToArray();
