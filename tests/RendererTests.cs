@@ -144,7 +144,10 @@ namespace OBDATRO.Tests
       Assert.Equal(new[] { second }, layer.Features);
       layer.Remove(first);
 
-      Renderer.RemoveFromMap(map.MapObjects.Single());
+      var overlay = layer.AttachGroundOverlay(new GroundOverlayOptions { Image = Bitmap.CreateBitmap(4, 4), Position = C });
+      Assert.Same(overlay, map.MapObjects[1]);
+      Renderer.RemoveFromMap(map.MapObjects[0]);
+      Renderer.RemoveFromMap(overlay);
       Assert.Empty(map.MapObjects);
       Assert.True(layer.HasFeatures);
     }
