@@ -145,6 +145,10 @@ namespace Java.Interop {
 			});
 		}
 
+		/// <summary>Runs a Java method or constructor; an exception it throws reaches the caller as it is, as from a JNI call.</summary>
+		internal static object Invoke (MethodBase method, object target, object [] args)
+			=> method.Invoke (target, BindingFlags.DoNotWrapExceptions, null, args, null);
+
 		internal static unsafe object [] Arguments (MethodBase method, JniArgumentValue* args)
 		{
 			var parameters = method.GetParameters ();
@@ -174,7 +178,7 @@ namespace Java.Interop {
 							continue;
 						var used = peer.GetType ().GetMethod (declared.Name, all & ~BindingFlags.DeclaredOnly, null, declared.GetParameters ().Select (p => p.ParameterType).ToArray (), null);
 						if (used.DeclaringType == declared.DeclaringType)
-							return method.Invoke (self, args);
+							return Invoke (method, self, args);
 						var connector = (Delegate) declared.DeclaringType.GetMethod (register.Connector, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke (null, null);
 						var jniArgs = new object [] { IntPtr.Zero, NewRef (self) }.Concat (args.Select (a => a is bool ? a : NewRef (a))).ToArray ();
 						var result = connector.DynamicInvoke (jniArgs);
@@ -182,7 +186,7 @@ namespace Java.Interop {
 					}
 				}
 			}
-			return method.Invoke (self, args);
+			return Invoke (method, self, args);
 		}
 	}
 
@@ -243,7 +247,7 @@ namespace Java.Interop {
 		{
 			var constructor = (ConstructorInfo) members.Method (constructorSignature);
 			var javaObject = declaringType == members.ManagedPeerType
-				? constructor.Invoke (StandInVM.Arguments (constructor, args))
+				? constructor.Invoke (BindingFlags.DoNotWrapExceptions, null, StandInVM.Arguments (constructor, args), null)
 				: RuntimeHelpers.GetUninitializedObject (members.JniPeerType.JavaClass);
 			return new JniObjectReference (StandInVM.NewRef (javaObject));
 		}
@@ -253,17 +257,13 @@ namespace Java.Interop {
 			if (self.GetType () == members.ManagedPeerType)
 				return;
 			var constructor = members.Method (constructorSignature);
-			constructor.Invoke (StandInVM.Deref (self.Handle), StandInVM.Arguments (constructor, args));
+			StandInVM.Invoke (constructor, StandInVM.Deref (self.Handle), StandInVM.Arguments (constructor, args));
 		}
 
 		unsafe object Invoke (string id, Java.Lang.Object self, JniArgumentValue* args)
 		{
 			var method = members.Method (id);
-			try {
-				return method.Invoke (StandInVM.Deref (self.Handle), StandInVM.Arguments (method, args));
-			} catch (TargetInvocationException e) {
-				throw e.InnerException;
-			}
+			return StandInVM.Invoke (method, StandInVM.Deref (self.Handle), StandInVM.Arguments (method, args));
 		}
 
 		public unsafe JniObjectReference InvokeVirtualObjectMethod (string id, Java.Lang.Object self, JniArgumentValue* args)
@@ -282,7 +282,7 @@ namespace Java.Interop {
 		unsafe object Invoke (string id, JniArgumentValue* args)
 		{
 			var method = members.Method (id);
-			return method.Invoke (null, StandInVM.Arguments (method, args));
+			return StandInVM.Invoke (method, null, StandInVM.Arguments (method, args));
 		}
 
 		public unsafe bool InvokeBooleanMethod (string id, JniArgumentValue* args) => (bool) Invoke (id, args);
