@@ -3,6 +3,7 @@ using OBDATRO.DecapolisFinance.ViewModels;
 using OBDATRO.SchoolMap.Host;
 using OBDATRO.SchoolMap.Models;
 using OBDATRO.SchoolMap.ViewModels;
+using Xamarin.Forms;
 using Xunit;
 
 namespace OBDATRO.Tests
@@ -24,6 +25,7 @@ namespace OBDATRO.Tests
       Phone.Go(app, "//AdminPage");
       var admin = (AdminViewModel)Phone.Screen(app);
       Assert.True(admin.CanCompressData && admin.CanAddUsers && admin.CanSetRoles);
+      Assert.All(Phone.Find<Button>(Phone.Page(app)), b => Assert.True(b.IsEnabled));
 
       var ann = OpenAddUser(app);
       Assert.Equal(12, ann.Roles.Count);
@@ -54,6 +56,10 @@ namespace OBDATRO.Tests
       admin = (AdminViewModel)Phone.Screen(app);
       Assert.True(admin.CanAddUsers);
       Assert.False(admin.CanSetRoles || admin.CanCompressData);
+      var buttons = Phone.Find<Button>(Phone.Page(app)).ToArray();
+      Assert.Equal(new[] { false, true, false }, buttons.Select(b => b.IsEnabled));
+      ((IButtonController)buttons[2]).SendClicked();
+      Assert.Same(admin, Phone.Screen(app));
       Assert.Equal(new[] { "Can view schools", "Can add schools", "Can visit schools", "Can add users for schools", "Can set roles for schools" },
         OpenAddUser(app).Roles.Select(r => SchoolMap.Helpers.RoleToStringConverter.ToText(r.Key)));
     }

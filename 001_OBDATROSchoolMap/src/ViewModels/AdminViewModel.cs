@@ -19,13 +19,13 @@ namespace OBDATRO.SchoolMap.ViewModels
       CanCompressData = roles.HasFlag(Roles.Admin);
       CanAddUsers = (roles & (Roles.Admin | Roles.Add_users_schools | Roles.Add_users_markets)) != 0;
       CanSetRoles = (roles & (Roles.Admin | Roles.Set_roles_schools | Roles.Set_roles_markets)) != 0;
-      AddNewUserCommand = new SafeCommand(() => ViewManager.OpenAsync(new AddUserVM()));
-      UsersCommand = new SafeCommand(() => ViewManager.OpenAsync(new UsersVM()));
+      AddNewUserCommand = new SafeCommand(() => ViewManager.OpenAsync(new AddUserVM()), () => CanAddUsers);
+      UsersCommand = new SafeCommand(() => ViewManager.OpenAsync(new UsersVM()), () => CanSetRoles);
       StartMonthlyRutineCommand = new SafeCommand(() =>
       {
         _repository.CompressVisits(System.DateTime.Now);
         return Task.CompletedTask;
-      });
+      }, () => CanCompressData);
     }
 
     public bool CanCompressData { get; }
