@@ -65,18 +65,28 @@ namespace OBDATRO.Tests
     [Fact]
     public void FiltersApplyOnlyWhileCheckedAndRunningTotalAdds()
     {
-      var vm = Open(StartWithVisits());
-      Assert.Equal(new[] { "Kenya", "Uganda" }, vm.Countries.Select(c => c.Name));
-      Assert.Equal(new[] { "ann@obdatro.example", "bob@obdatro.example" }, vm.Emails);
-      vm.SelectedCountry = vm.Countries[1];
+      var app = StartWithVisits();
+      var vm = Open(app);
+      var boxes = Phone.Find<CheckBox>(Phone.Page(app)).ToArray();
+      var pickers = Phone.Find<Picker>(Phone.Page(app)).ToArray();
+      bool[] Shown() => new[] { pickers[1].Parent, pickers[2].Parent }.Select(f => ((VisualElement)f).IsVisible).ToArray();
+      Assert.Equal(new[] { "Kenya", "Uganda" }, pickers[1].Items);
+      Assert.Equal(new[] { "ann@obdatro.example", "bob@obdatro.example" }, pickers[2].Items);
+      pickers[1].SelectedIndex = 1;
       Assert.Equal(3, Run(vm, "Month").Length);
-      vm.FilterByCountry = true;
+      Assert.Equal(new[] { false, false }, Shown());
+      boxes[0].IsChecked = true;
+      Assert.Equal(new[] { true, false }, Shown());
+      ((IButtonController)Phone.Find<Button>(Phone.Page(app)).Single()).SendClicked();
+      Assert.Equal(new[] { "2025-09", "2025-10" }, Phone.Find<ListView>(Phone.Page(app)).Single().ItemsSource.Cast<StatisticsRow>().Select(r => r.Date));
       Assert.Equal(new[] { "2025-09 1 3 40", "2025-10 1 0 10" }, Run(vm, "Month"));
-      vm.SelectedCountry = vm.Countries[0];
-      vm.SelectedEmail = "bob@obdatro.example";
-      vm.FilterByEmail = true;
+      pickers[1].SelectedIndex = 0;
+      pickers[2].SelectedIndex = 1;
+      boxes[1].IsChecked = true;
+      Assert.Equal(new[] { true, true }, Shown());
       Assert.Equal(new[] { $"{ThisMonth} 2 3 30" }, Run(vm, "Month"));
-      vm.FilterByCountry = vm.FilterByEmail = false;
+      boxes[0].IsChecked = boxes[1].IsChecked = false;
+      Assert.Equal(new[] { false, false }, Shown());
       vm.IsAggregated = true;
       Assert.Equal(new[] { "2025-09 3 6 90", "2025-10 6 11 165", $"{ThisMonth} 8 14 195" }, Run(vm, "Month"));
     }

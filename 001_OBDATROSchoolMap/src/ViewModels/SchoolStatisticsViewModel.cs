@@ -38,6 +38,8 @@ namespace OBDATRO.SchoolMap.ViewModels
     private readonly IRepository _repository = DependencyService.Get<IRepository>();
     private Dim _selectedDim;
     private List<StatisticsRow> _statistics;
+    private bool _filterByCountry;
+    private bool _filterByEmail;
 
     public SchoolStatisticsViewModel()
     {
@@ -77,13 +79,13 @@ namespace OBDATRO.SchoolMap.ViewModels
 
     public Dim SelectedDim { get => _selectedDim; set => SetProperty(ref _selectedDim, value); }
 
-    public bool FilterByCountry { get; set; }
+    public bool FilterByCountry { get => _filterByCountry; set => SetProperty(ref _filterByCountry, value); }
 
     public List<Country> Countries { get; }
 
     public Country SelectedCountry { get; set; }
 
-    public bool FilterByEmail { get; set; }
+    public bool FilterByEmail { get => _filterByEmail; set => SetProperty(ref _filterByEmail, value); }
 
     public List<string> Emails { get; }
 
