@@ -35,6 +35,11 @@ namespace OBDATRO.Tests
       shell.SendBackButtonPressed();
       Assert.Equal("Exit: Do you want to exit the App?", StandInPlatform.Alerts[^1]);
       Assert.Same(shell, app.MainPage);
+
+      var flyout = Phone.Flyout(app);
+      Phone.SignIn(app, "ADMIN@obdatro.example", "Admin-2026");
+      Assert.IsType<SchoolMap.Views.SchoolMapPage>(Phone.Page(app));
+      Assert.Equal(flyout, Phone.Flyout(app));
     }
   }
 }

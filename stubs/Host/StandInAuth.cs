@@ -23,11 +23,13 @@ namespace OBDATRO.SchoolMap.Host
       {
         throw new UnauthorizedAccessException("Enter your e-mail and password.");
       }
-      if (!Accounts().TryGetValue(email, out var stored) || stored != password)
+      var accounts = Accounts();
+      if (!accounts.TryGetValue(email, out var stored) || stored != password)
       {
         throw new UnauthorizedAccessException("Wrong e-mail or password.");
       }
-      User = new AuthUser { Email = email };
+      // The service reports the account's e-mail as it is stored, whatever its letter case as typed.
+      User = new AuthUser { Email = accounts.Keys.First(k => accounts.Comparer.Equals(k, email)) };
     }
 
     public void SignOut() => User = null;
