@@ -43,6 +43,10 @@ namespace OBDATRO.Tests
       Assert.Equal(new[] { "Nairobi Hope School", "Kisumu Academy" }, map.Map.Pins.Select(p => p.Label));
       Assert.Equal("Kenya", Phone.Find<CountryPinView>(page).Single().Text);
       var start = map.Map.VisibleRegion;
+      var alerts = StandInPlatform.Alerts.Count;
+      page.ToolbarItems.Single(t => t.Text == "Search").Command.Execute(null);
+      Phone.Shell(app).SendBackButtonPressed();
+      Assert.Same(page, Phone.Page(app));
 
       page.ToolbarItems.Single(t => t.Text == "Search").Command.Execute(null);
       var search = (SearchViewModel)Phone.Screen(app);
@@ -55,7 +59,6 @@ namespace OBDATRO.Tests
       Assert.Same(page, Phone.Page(app));
       Assert.Equal("Nairobi Railway Museum", map.SelectedPlace.Title);
       Assert.Equal(-1.2906, map.Map.VisibleRegion.Center.Latitude);
-      var alerts = StandInPlatform.Alerts.Count;
       Phone.Shell(app).SendBackButtonPressed();
       Assert.Null(map.SelectedPlace);
       Assert.Same(start, map.Map.VisibleRegion);

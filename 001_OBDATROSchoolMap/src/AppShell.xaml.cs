@@ -56,11 +56,11 @@ namespace OBDATRO.SchoolMap
 
     /// <summary>
     /// Always returns true, so back never leaves the app directly: the school map view model may
-    /// step back first, otherwise the exit dialog decides.
+    /// step back first, a pushed page goes back to the one below it, otherwise the exit dialog decides.
     /// </summary>
     protected override bool OnBackButtonPressed()
     {
-      if (GetCurrentPageVM() is SchoolMapVM vmSchoolMap && vmSchoolMap.GoBack())
+      if (GetCurrentPageVM() is SchoolMapVM vmSchoolMap && vmSchoolMap.GoBack() || base.OnBackButtonPressed())
       {
         return true;
       }
