@@ -60,8 +60,14 @@ namespace OBDATRO.Tests
       Assert.Equal(new[] { false, true, false }, buttons.Select(b => b.IsEnabled));
       ((IButtonController)buttons[2]).SendClicked();
       Assert.Same(admin, Phone.Screen(app));
+      var change = OpenAddUser(app);
       Assert.Equal(new[] { "Can view schools", "Can add schools", "Can visit schools", "Can add users for schools", "Can set roles for schools" },
-        OpenAddUser(app).Roles.Select(r => SchoolMap.Helpers.RoleToStringConverter.ToText(r.Key)));
+        change.Roles.Select(r => SchoolMap.Helpers.RoleToStringConverter.ToText(r.Key)));
+      change.Email = "ann@obdatro.example";
+      change.Pwd = "Ann-2026";
+      change.AddCmd.Execute(null);
+      Phone.SignIn(app, "ann@obdatro.example", "Ann-2026");
+      Assert.Equal(new[] { "About", "School Map", "School Statistics", "Resources" }, Phone.Flyout(app));
     }
 
     [Fact]

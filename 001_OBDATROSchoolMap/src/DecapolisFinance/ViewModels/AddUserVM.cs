@@ -42,7 +42,11 @@ namespace OBDATRO.DecapolisFinance.ViewModels
           throw new ArgumentException("Email and password are required.");
         }
         DependencyService.Get<IAuth>().CreateOrChangePassword(Email, Pwd);
-        _repository.SaveUser(new User { Name = Name, Email = Email, Note = Note, Roles = Roles.Where(r => r.Value).Aggregate(SchoolMap.Models.Roles.None, (all, r) => all | r.Key) });
+        // For an existing user only the password changes; its name, note and roles stay.
+        if (_repository.GetUser(Email) == null)
+        {
+          _repository.SaveUser(new User { Name = Name, Email = Email, Note = Note, Roles = Roles.Where(r => r.Value).Aggregate(SchoolMap.Models.Roles.None, (all, r) => all | r.Key) });
+        }
         await ViewManager.GoBackAsync();
       });
     }
