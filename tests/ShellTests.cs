@@ -31,6 +31,10 @@ namespace OBDATRO.Tests
       shell = (Shell)app.MainPage;
       Assert.IsType<SchoolMap.Views.SchoolMapPage>(StandInPlatform.CurrentPage(shell));
       Assert.True(Shell.GetFlyoutItemIsVisible(shell.Items[4]));
+      var item = (Grid)((IShellController)shell).GetFlyoutItemDataTemplate(shell.Items[1]).CreateContent();
+      item.Parent = shell;
+      VisualStateManager.GoToState(item, "Selected");
+      Assert.NotEqual(item.BackgroundColor, ((Label)item.Children[1]).TextColor);
 
       shell.SendBackButtonPressed();
       Assert.Equal("Exit: Do you want to exit the App?", StandInPlatform.Alerts[^1]);
