@@ -1,5 +1,5 @@
 // Stand-in for the Java map-data library (com.google.maps.android.data) that
-// 002_AndroidGmsMapsUtilsData binds: a small replacement written from the binding's calls. These are
+// AndroidGmsMapsUtilsData binds: a small replacement written from the binding's calls. These are
 // the Java classes of the stand-in runtime (Runtime.cs); their names and method names are the Java
 // ones that the binding's "name.(signature)" keys give. The binding reaches them only through JNI
 // handles. The Renderer keeps each feature with the map object that draws it (null while the layer
